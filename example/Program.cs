@@ -1,4 +1,4 @@
-// Example start: plays the engine's part for the start scene (see README).
+// Example start: plays the engine for the start scene (see README).
 using System;
 using System.Numerics;
 using UnityEngine;
@@ -15,7 +15,7 @@ public static class Program {
 			Frame(start, line);
 	}
 
-	// StartGUI as the start scene sets it up.
+	// StartGUI as the scene sets it up.
 	public static StartGUI Scene () => new StartGUI {
 		skin = new GUISkin { customStyles = new[] { new GUIStyle(), new GUIStyle() } },
 		source = new AudioSource()

@@ -1,4 +1,4 @@
-// Stand-in for the Google Analytics plug-in: LogScreen prints the title instead of sending it.
+// Stand-in for the Google Analytics plug-in: LogScreen prints the title, sends nothing.
 using System;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: the members that src/ and the example call. Each engine
-// action prints one line.
+// Stand-in for the Unity engine: the members src/ and the example call; each engine action
+// prints a line.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,7 +42,7 @@ public static class Screen {
 	public static int width = 1024, height = 768;
 }
 
-// The key pressed and the point clicked (y down) for this OnGUI call.
+// This OnGUI call's key pressed and point clicked (y down).
 public static class Input {
 	public static KeyCode? keyDown;
 	public static Vector2? click;
@@ -83,15 +83,17 @@ public static class PlayerPrefs {
 	public static void SetInt (string key, int value) => values[key] = value;
 }
 
-// The assets are the files under Assets/Resources/ of the current folder, each named after its
-// file: a TextAsset is a .xml or .txt file, a Texture2D an image file.
+// Assets are the files under ./Assets/Resources/, named after the file: a TextAsset is a .xml
+// or .txt file, a Texture2D an image file.
 public static class Resources {
 	public static T Load<T> (string path) where T : Object =>
-		LoadAll<T>(Path.GetDirectoryName(path)).FirstOrDefault(asset => asset.name == Path.GetFileName(path));
+		Find<T>(Path.GetDirectoryName(path), Path.GetFileName(path) + ".*", SearchOption.TopDirectoryOnly).FirstOrDefault();
 
-	public static T[] LoadAll<T> (string folder) where T : Object {
+	public static T[] LoadAll<T> (string folder) where T : Object => Find<T>(folder, "*", SearchOption.AllDirectories);
+
+	static T[] Find<T> (string folder, string pattern, SearchOption option) where T : Object {
 		folder = "Assets/Resources/" + folder;
-		return (Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories) : [])
+		return (Directory.Exists(folder) ? Directory.GetFiles(folder, pattern, option) : [])
 			.Select(Asset<T>).Where(asset => asset != null).ToArray();
 	}
 

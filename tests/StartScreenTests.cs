@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The engine's statics are shared, so one class keeps the tests in sequence.
+// The engine's statics are shared: one class keeps the tests in sequence.
 public class StartScreenTests {
 	readonly StringWriter screen = new StringWriter();
 
